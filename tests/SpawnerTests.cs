@@ -88,12 +88,12 @@ public class SpawnerTests
             for (int alive = 0; alive <= 2; alive++)
             {
                 var spawner = Spawner();
-                var firstTwo = Holders(spawner)[lane - 1].Take(2);
+                var holder = Holders(spawner)[lane - 1];
                 spawner.numberAlive = alive;
                 spawner.ActualSpawn(lane);
                 var slots = new[] { spawner.enemySpawn01, spawner.enemySpawn02 };
-                Assert.Equal(new[] { alive == 0, alive == 1 }, slots.Select(slot => slot != null && slot.activeSelf && firstTwo.Contains(slot)));
-                Assert.Equal(alive < 2 ? 1 : 0, Shown(Holders(spawner)[lane - 1]));
+                Assert.Equal(new[] { alive == 0, alive == 1 }, slots.Select(slot => slot != null && slot.activeSelf && holder.Take(2).Contains(slot)));
+                Assert.Equal(alive < 2 ? 1 : 0, Shown(holder));
             }
     }
 }
